@@ -220,6 +220,26 @@ namespace WebService {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void checkABNCompletedEventHandler(object sender, checkABNCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class checkABNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal checkABNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public AbnResponseType Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((AbnResponseType)(this.results[0]));
+            }
+        }
+    }
 }
 
 #pragma warning restore 1591
