@@ -41,7 +41,7 @@ public class Tests : IDisposable {
         Assert.Equal(30, Assert.Single(test.medNecCpts).price);
         Assert.Equal(test.testPrice, answer.estCost);
         Assert.Equal(new[] { "11X" }, answer.invalidDiagnosisCodes);
-        Assert.NotEmpty(answer.abnContents);
+        Assert.Contains("Jane Doe", System.Text.Encoding.UTF8.GetString(answer.abnContents));
         Assert.Equal("text/plain", answer.contentType);
     }
 
@@ -61,7 +61,7 @@ public class Tests : IDisposable {
         proxy.checkABNAsync(Order(), false, true, 1, userState);
         Assert.True(done.Wait(30000));
         Assert.NotNull(completed.Error);
-        Assert.ThrowsAny<Exception>(() => completed.Result);
+        Assert.Throws<System.Reflection.TargetInvocationException>(() => completed.Result);
     }
 
     [Fact]
