@@ -9,8 +9,6 @@ namespace WebService {
         
         private System.Threading.SendOrPostCallback checkABNOperationCompleted;
         
-        private checkABNCompletedEventHandler checkABNCompletedEvent;
-        
         public ABNServiceProxyService() {
             string urlSetting = System.Configuration.ConfigurationManager.AppSettings["EndpointURL"];
             if ((urlSetting != null)) {
@@ -21,16 +19,7 @@ namespace WebService {
             }
         }
         
-        public event checkABNCompletedEventHandler checkABNCompleted {
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add {
-                this.checkABNCompletedEvent += value;
-            }
-            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove {
-                this.checkABNCompletedEvent -= value;
-            }
-        }
+        public event checkABNCompletedEventHandler checkABNCompleted;
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("checkABN", RequestNamespace="http://services.abn.evtebex.com", ResponseNamespace="http://services.abn.evtebex.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("checkABNReturn", IsNullable=true)]
@@ -72,9 +61,9 @@ namespace WebService {
         }
 
         private void OncheckABNOperationCompleted(object arg) {
-            if ((this.checkABNCompletedEvent != null)) {
+            if ((this.checkABNCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.checkABNCompletedEvent(this, new checkABNCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkABNCompleted(this, new checkABNCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
